@@ -520,11 +520,11 @@ public class fingers_code : MonoBehaviour
 		}
 
 		// Both leaderboard results are ignored.
-		Social.ReportScore (current_ufo, "LEADERBOARD_ID_BEST_UFO", success => {
+		Social.ReportScore (current_ufo, GooglePlayGamesFingers.leaderboard_maximum_ufos_in_session, success => {
 			return;
 		});
 
-		Social.ReportScore (points_total, "LEADERBOARD_ID_POINTS", success => {
+		Social.ReportScore (points_total, GooglePlayGamesFingers.leaderboard_best_score, success => {
 			return;
 		});
 

@@ -20,7 +20,7 @@ public class loading_null : MonoBehaviour
 			//setting sound on for all systems
 			PlayerPrefs.SetInt ("soundOFF", 1);
 			//setting default variable for levels system
-			PlayerPrefs.SetInt ("currentLVL", 1);
+			PlayerPrefs.SetInt ("CurrentLVL", 1);
 			Application.LoadLevelAsync ("languages");
 		}
 	}
