@@ -29,6 +29,24 @@ public abstract class Play
         Engine.Run(0.1f);
     }
 
+    /// <summary>Starts a round from the menu, as the player does, and runs the 3 s countdown.</summary>
+    protected static fingers_code Round()
+    {
+        PlayerPrefs.SetInt("firstload", 1);
+        Load("main_menu");
+        Press("loading");
+        Wait(0.1f);
+        Wait(3);
+        return Script<fingers_code>();
+    }
+
+    /// <summary>Taps the bomb in the cannon and waits until it has hit and a new saucer has come down.</summary>
+    protected static void Shoot()
+    {
+        Tap("Bomb");
+        Wait(1.6f);
+    }
+
     protected static void Press(string name) { Assert.True(Program.Press(name), name); }
 
     protected static void Tap(string name) { Assert.True(Program.Tap(name), name); }
@@ -46,11 +64,16 @@ public abstract class Play
     /// <summary>What the stand-ins print while action runs.</summary>
     protected static string Printed(Action action)
     {
-        TextWriter before = Console.Out;
+        TextWriter output = Console.Out, error = Console.Error;
         StringWriter printed = new StringWriter();
         Console.SetOut(printed);
+        Console.SetError(printed);
         try { action(); }
-        finally { Console.SetOut(before); }
+        finally
+        {
+            Console.SetOut(output);
+            Console.SetError(error);
+        }
         return printed.ToString();
     }
 }
