@@ -14,7 +14,6 @@ namespace UnityEngine
     {
         public static float timeScale = 1;
         public static float deltaTime;
-        public static float time;
     }
 
     public static class Application
@@ -111,7 +110,6 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = step * Time.timeScale;
             now += Time.deltaTime;
-            Time.time = (float)now;
             foreach (GameObject o in objects.ToList()) Awake(o);
             foreach (MonoBehaviour b in Live()) if (!b.started && Runs(b)) { b.started = true; Send(b, "Start"); }
             if (Time.timeScale > 0) foreach (MonoBehaviour b in Live()) if (b.started && Runs(b)) Send(b, "FixedUpdate");

@@ -34,8 +34,6 @@ namespace UnityEngine
             Engine.Awake(clone);
             return original is GameObject ? (T)(Object)clone : (T)(Object)clone.GetComponent(original.GetType());
         }
-
-        public override string ToString() { return name; }
     }
 
     public sealed class GameObject : Object
@@ -84,7 +82,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
