@@ -1,7 +1,6 @@
 // The game's scenes, built as Unity's scene files would build them: objects with their names,
 // tags and components, the scripts' public fields bound to them, prefabs and blank placeholder
 // sprites. Buttons are named Class.method after what they call, or after the scene they load.
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
