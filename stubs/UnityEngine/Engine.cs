@@ -117,7 +117,7 @@ namespace UnityEngine
                 foreach (MonoBehaviour b in tapTarget.components.OfType<MonoBehaviour>().ToList()) if (Runs(b)) Send(b, "OnMouseDown");
             foreach (MonoBehaviour b in Live()) if (b.started && Runs(b)) Send(b, "Update");
             foreach (Coroutine c in coroutines.ToList())
-                if (c.frame < frame && now >= c.resumeAt - 1e-6 && objects.Contains(c.owner.gameObject)) Step(c);
+                if (c.frame < frame && now >= c.resumeAt - 1e-6) Step(c);
             objects.RemoveAll(o => doomed.Any(d => Within(o, d)));
             doomed.Clear();
             coroutines.RemoveAll(c => !objects.Contains(c.owner.gameObject));
@@ -128,7 +128,7 @@ namespace UnityEngine
 
         internal static void Awake(GameObject o)
         {
-            if (!o.activeInHierarchy || !objects.Contains(o)) return;
+            if (!o.activeInHierarchy) return;
             foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList())
                 if (!b.awoken) { b.awoken = true; Send(b, "Awake"); }
         }
@@ -144,7 +144,7 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Live() { return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList(); }
 
-        static bool Runs(MonoBehaviour b) { return b.enabled && b.gameObject.activeInHierarchy && objects.Contains(b.gameObject); }
+        static bool Runs(MonoBehaviour b) { return b.enabled && b.gameObject.activeInHierarchy; }
 
         static bool Within(GameObject o, GameObject ancestor)
         {
