@@ -83,7 +83,7 @@ public static class Program
         if (o.GetComponent<Slider>() is Slider slider) line += " slider " + slider.value + " of " + slider.minValue + ".." + slider.maxValue;
         if (o.GetComponent<Button>() is Button button) line += button.interactable ? " (button)" : " (button, off)";
         if (o.GetComponent<Image>() is Image image) line += image.enabled ? " (image)" : " (image, off)";
-        if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite) line += (sprite.enabled ? " sprite" : " sprite off") + " alpha " + sprite.color.a;
+        if (o.GetComponent<SpriteRenderer>() is SpriteRenderer sprite) line += (sprite.enabled ? " sprite" : " sprite off") + (sprite.sprite != null ? " " + sprite.sprite.name : "") + " alpha " + sprite.color.a;
         return line;
     }
 }

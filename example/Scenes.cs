@@ -251,10 +251,10 @@ public static class Scenes
         foreach (string name in names) Label(name, parent);
     }
 
-    /// <summary>Shop pips: images tagged NAME1, NAME2... that Store finds by tag.</summary>
+    /// <summary>Shop pips: unlit images tagged NAME1, NAME2... that Store finds by tag and lights.</summary>
     static void Pips(Transform parent, string name, int count)
     {
-        foreach (string pip in Names(name, 1, count)) Add<Image>(pip, parent, pip);
+        foreach (string pip in Names(name, 1, count)) Add<Image>(pip, parent, pip).enabled = false;
     }
 
     static string[] Names(string prefix, int first, int last, string suffix = "")
