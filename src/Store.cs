@@ -268,6 +268,8 @@ public class Store : MonoBehaviour {
             // button is disabled.
             if (moneyAll < 500 || clCount >= 3)
                 MosesButton.GetComponent<Button>().interactable = false;
+            else
+                MosesButton.GetComponent<Button>().interactable = true;
 
             // Lights one pip per perk bought. At 0 no branch runs and the pips keep their scene
             // state.
@@ -289,6 +291,9 @@ public class Store : MonoBehaviour {
             }
                 
         }
+        // Closing the panel arms the check again, so coins earned elsewhere count when it reopens.
+        else if (!shopOther.activeInHierarchy)
+            checkMosesUpdate = true;
         //menu rockets
         if (shopRockets.activeInHierarchy && currentIsRocket == true)
         {
@@ -296,10 +301,16 @@ public class Store : MonoBehaviour {
             // 100 up to 6, bonus 150 up to 4, timer 200 up to 4.
             if (moneyAll < 100 || rdCount >= 6)
                 buyDamage.GetComponent<Button>().interactable = false;
+            else
+                buyDamage.GetComponent<Button>().interactable = true;
             if (moneyAll < 150 || rbCount >= 4)
                 buyBonus.GetComponent<Button>().interactable = false;
+            else
+                buyBonus.GetComponent<Button>().interactable = true;
             if (moneyAll < 200 || rtCount >= 4)
                 buyTimer.GetComponent<Button>().interactable = false;
+            else
+                buyTimer.GetComponent<Button>().interactable = true;
 
             // Pip images are found by tag each step. The tags rdCount1 to rdCount6 must exist on
             // active objects for FindWithTag to return them.
@@ -798,6 +809,7 @@ public class Store : MonoBehaviour {
     {
         moneyAll = 10000;
         PlayerPrefs.SetInt("moneyAll", moneyAll);
+        checkMosesUpdate = true;
         bfCount = 0;
         bdamCount = 0;
         bdeathCount = 0;

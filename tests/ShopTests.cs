@@ -119,6 +119,30 @@ public class ShopTests : Play
         Assert.Equal(4, PlayerPrefs.GetInt("rdCount"));
     }
 
+    [Fact]
+    public void ButtonsShortOfCoinsTurnOnAgainOnceSellingPaysForThem()
+    {
+        Menu(0, ("sellItem1", 8));
+        Press("MainMenuScripts.loadShop");
+        Press("Store.buyRockets");
+        Assert.False(Obj("Store.buyRocketDamage").GetComponent<Button>().interactable);
+        Press("MainMenuScripts.back");
+        Press("MainMenuScripts.shopOther");
+        Assert.False(Obj("Store.buyMoses").GetComponent<Button>().interactable);
+        Press("MainMenuScripts.back");
+        Press("MainMenuScripts.shopSelling");
+        Press("Store.sell1");
+        Press("MainMenuScripts.back");
+        Press("Store.buyRockets");
+        Press("Store.buyRocketDamage");
+        Press("MainMenuScripts.back");
+        Press("MainMenuScripts.shopOther");
+        Press("Store.buyMoses");
+        Assert.Equal(2, PlayerPrefs.GetInt("rdCount"));
+        Assert.Equal(1, PlayerPrefs.GetInt("clCount"));
+        Assert.Equal(0, PlayerPrefs.GetInt("moneyAll"));
+    }
+
     /// <summary>Each tier of each buy method: one coin short buys nothing, the exact price buys one tier and leaves 0.</summary>
     [Theory]
     [InlineData("buyRocketDamage", "rdCount", 5, 100)]
