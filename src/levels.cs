@@ -176,7 +176,8 @@ public class levels : MonoBehaviour
 	IEnumerator loopSlider ()
 	{
 		// Adds points_total in single steps after a half-second pause. At one step per 0.01 s, 200
-		// points take at least about 2.5 s.
+		// points take at least about 2.5 s. The total is stored first, so leaving partway keeps it.
+		PlayerPrefs.SetInt ("CurrentToLVL", CurrentToLVL + main_script.points_total);
 		yield return new WaitForSeconds (0.5f);
 		Slider slider = SlideLVL.GetComponent<Slider> ();
 		for (int i = 0; i < main_script.points_total; i++) {
@@ -211,12 +212,13 @@ public class levels : MonoBehaviour
 				}
 				PlayerPrefs.SetInt ("CurrentLVL", CurrentLVL);
 				reached = false;
+				// Waits for FixedUpdate to move the slider to the new level's range.
+				while (!reached)
+					yield return null;
 			}
 			currentToLevel.text = slider.value + " / " + slider.maxValue;
 			yield return new WaitForSeconds (0.01f);
 		}
-		// The total is stored only after every step has run, so stopping the animation partway
-		// saves none of these points.
 		CurrentToLVL += main_script.points_total;
 		PlayerPrefs.SetInt ("CurrentToLVL", CurrentToLVL);
 	}

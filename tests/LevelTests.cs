@@ -13,8 +13,10 @@ public class LevelTests : Play
         Wait(25);
         Assert.True(game.gameover);
         Press("fingers_code.replayLevel");
-        Wait(1);
+        Wait(0.66f);
         Assert.Equal(2, PlayerPrefs.GetInt("CurrentLVL"));
+        Assert.Equal(56, PlayerPrefs.GetInt("CurrentToLVL"));
+        Wait(0.4f);
         Assert.Equal("LVL 2", Text("MenuLevelText"));
         Assert.True(Shown("opened2Level"));
         Assert.StartsWith("Congratulations!", Text("opened2LevelText"));
