@@ -284,6 +284,7 @@ public class fingers_code : MonoBehaviour
 			// Saucer destroyed: advance the level and spawn the next one at y 6 above the screen
 			// so it slides in.
 			if (ufo_lives <= 0) {
+				GameObject defeated = GameObject.FindWithTag ("ufo_all");
 				spawn_ufo = true;
 				current_ufo = current_ufo + 1;
 				// Levels 1 to 11 use prefab index level minus 1; from 12 on prefab index 10
@@ -296,10 +297,9 @@ public class fingers_code : MonoBehaviour
 				ufo_movie = true;
 
 				// Both coroutines run up to their first yield now: new lives and timer are set,
-				// and the old "ufo_all" is destroyed while the new one is not yet tagged as found,
-				// since Destroy takes effect at end of frame.
+				// and the saucer found before the spawn is the one that is destroyed.
 				StartCoroutine (ufo_toplace ());
-				StartCoroutine (ufo_explosion ());
+				StartCoroutine (ufo_explosion (defeated));
 				explosion = true;
 			}
 
@@ -436,7 +436,7 @@ public class fingers_code : MonoBehaviour
 		yield return new WaitForSeconds (.1f);
 	}
 
-	IEnumerator ufo_explosion ()
+	IEnumerator ufo_explosion (GameObject defeated)
 	{
 		// About a 15 percent chance of a chest, placed at x 2 or -2 and chosen from the first two
 		// sunduk prefabs.
@@ -450,9 +450,8 @@ public class fingers_code : MonoBehaviour
 		// A zero wait still defers the rest to the next frame, after the new saucer was spawned.
 		yield return new WaitForSeconds (0);
 
-		// At this point the new and old saucers are both live and tagged, so which one is
-		// destroyed depends on FindWithTag.
-		Destroy (GameObject.FindWithTag ("ufo_all"));
+		// Both saucers are live and tagged here, so the defeated one is destroyed by reference.
+		Destroy (defeated);
 
 		Destroy3UFO = Destroy3UFO + 1;
 
