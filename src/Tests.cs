@@ -7,10 +7,10 @@ public class Tests : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Logs mouse button presses for testing; GetMouseButtonDown polled in FixedUpdate can miss
-	/// presses on frames with no physics step.
+	/// Logs mouse button presses for testing; GetMouseButtonDown is polled in Update, which runs
+	/// on every rendered frame, so no press is missed.
 	/// </summary>
-	void FixedUpdate () {
+	void Update () {
 		
 		if (Input.GetMouseButtonDown(0) )
 		{
