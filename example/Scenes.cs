@@ -136,10 +136,7 @@ public static class Scenes
         spawner.Smoke = Prefab("Smoke", "canonSmoke");
 
         Transform hud = Obj("HUD", null).transform;
-        Labels(hud, "points_text", "budilCountText", "giftsCountText", "MenuLevelText", "currentToLevel");
-        Add<Slider>("SlideLVL", hud);
-        Objs(hud, false, Names("imageLevel", 1, 8));
-        levels level = Add<levels>("levels");
+        Labels(hud, "points_text", "budilCountText", "giftsCountText");
         EnergyBar energy = Add<EnergyBar>("EnergyBar");
         energy.energySlider = Add<Slider>("energySlider", hud);
         Health_bar health = Add<Health_bar>("Health_bar");
@@ -188,6 +185,11 @@ public static class Scenes
         Labels(over, "points_total_text", "points_best_text", "moneyCurrentText", "moneyTotalText", "ufoCurrentText", "ufoTotalText");
         Button("fingers_code.replayLevel", over, null, game.replayLevel);
         Button("loading_menu", over, null, Load("loading_menu"));
+        // The level slider is on the game-over screen: levels starts with it and counts each round's points there.
+        Labels(over, "MenuLevelText", "currentToLevel");
+        Add<Slider>("SlideLVL", over);
+        Objs(over, false, Names("imageLevel", 1, 8));
+        levels level = Add<levels>("levels", over);
         for (int i = 2; i <= 8; i++) Labels(Obj("opened" + i + "Level", null, false).transform, "opened" + i + "LevelText");
 
         RandomBG background = Add<RandomBG>("RandomBG");

@@ -4,16 +4,21 @@ using Xunit;
 
 public class LevelTests : Play
 {
+    /// <summary>Plays a round with that many shots until the laser ends it and the game-over screen with the level slider opens.</summary>
+    static void GameOver(int shots)
+    {
+        fingers_code game = Round();
+        for (int i = 0; i < shots; i++) Shoot();
+        while (!game.gameover) Wait(0.02f);
+        Wait(0.02f);
+    }
+
     [Fact]
     public void PointsOfARoundRaiseTheLevelWithItsUnlockText()
     {
         PlayerPrefs.SetInt("CurrentToLVL", 45);
-        fingers_code game = Round();
-        Shoot();
-        Wait(25);
-        Assert.True(game.gameover);
-        Press("fingers_code.replayLevel");
-        Wait(0.66f);
+        GameOver(1);
+        Wait(0.64f);
         Assert.Equal(2, PlayerPrefs.GetInt("CurrentLVL"));
         Assert.Equal(56, PlayerPrefs.GetInt("CurrentToLVL"));
         Wait(0.4f);
@@ -24,6 +29,8 @@ public class LevelTests : Play
         Assert.False(Shown("imageLevel1"));
         Assert.Equal(56, PlayerPrefs.GetInt("CurrentToLVL"));
         Assert.Equal("56 / 450", Text("currentToLevel"));
+        Press("fingers_code.replayLevel");
+        Assert.False(Shown("LVL2Lock") || Shown("opened2Level"));
     }
 
     [Fact]
@@ -31,14 +38,14 @@ public class LevelTests : Play
     {
         PlayerPrefs.SetInt("CurrentLVL", 3);
         PlayerPrefs.SetInt("CurrentToLVL", 600);
-        Load("main_level 1");
+        GameOver(0);
         Slider slider = Obj("SlideLVL").GetComponent<Slider>();
         Assert.Equal(450, slider.minValue);
         Assert.Equal("600 / 900", Text("currentToLevel"));
 
         PlayerPrefs.SetInt("CurrentLVL", 7);
         PlayerPrefs.SetInt("CurrentToLVL", 100);
-        Load("main_level 1");
+        GameOver(0);
         Assert.Equal("3700 / 5000", Text("currentToLevel"));
     }
 
