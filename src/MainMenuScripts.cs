@@ -12,7 +12,7 @@ using AppodealAds.Unity.Common;
 public class MainMenuScripts : MonoBehaviour
 {
     public int firstload = 1;
-    private string SetLanguage;
+    private string language;
     public Text PlayText;
     public Text AchievmentsText;
     public Text ShopText;
@@ -231,10 +231,10 @@ public class MainMenuScripts : MonoBehaviour
         }
         // Any value other than "RUS", including the empty default on first run, gives English
         // texts.
-        SetLanguage = PlayerPrefs.GetString("language");
+        language = PlayerPrefs.GetString("language");
         // These texts are repeated in loadRUS and loadENG, and all three copies must change
         // together.
-        if (SetLanguage == "RUS")
+        if (language == "RUS")
         {
             PlayText.text = "Играть";
             ShopText.text = "Магазин";

@@ -91,7 +91,7 @@ public class Store : MonoBehaviour {
         public Text sellItem3Text;
         public Text sellItem4Text;
 
-    private string SetLanguage;
+    private string language;
 
     /// <summary>
     /// Makes the perk panel refresh only once after it opens or after a perk purchase, instead of
@@ -109,14 +109,14 @@ public class Store : MonoBehaviour {
         moneyAll=PlayerPrefs.GetInt("moneyAll"); //taking money from memory
 
         // Any value other than "RUS", including a missing key, gives English text.
-        SetLanguage = PlayerPrefs.GetString("language");
+        language = PlayerPrefs.GetString("language");
 
         sellItem1 = PlayerPrefs.GetInt("sellItem1");       
         sellItem2 = PlayerPrefs.GetInt("sellItem2");
         sellItem3 = PlayerPrefs.GetInt("sellItem3");
         sellItem4 = PlayerPrefs.GetInt("sellItem4");
 
-        Debug.Log(SetLanguage);
+        Debug.Log(language);
 
 
 
@@ -127,7 +127,7 @@ public class Store : MonoBehaviour {
         // to earn 300". A zero count disables the button so there is nothing to sell.
         if (sellItem1 > 0)
               {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem1Text.text = "x"+sellItem1.ToString() + " Продать за " + (sellItem1 * 75).ToString();
             }
@@ -137,7 +137,7 @@ public class Store : MonoBehaviour {
 
           else
               {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem1Text.text = "Пока продавать нечего";
             }
@@ -149,7 +149,7 @@ public class Store : MonoBehaviour {
         //next sell item
         if (sellItem2 > 0)
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem2Text.text = "x" + sellItem2.ToString() + " Продать за " + (sellItem2 * 50).ToString();
             }
@@ -159,7 +159,7 @@ public class Store : MonoBehaviour {
 
         else
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem2Text.text = "Пока продавать нечего";
             }
@@ -171,7 +171,7 @@ public class Store : MonoBehaviour {
         //next sell item
         if (sellItem3 > 0)
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem3Text.text = "x" + sellItem3.ToString() + " Продать за " + (sellItem3 * 25).ToString();
             }
@@ -181,7 +181,7 @@ public class Store : MonoBehaviour {
 
         else
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem3Text.text = "Пока продавать нечего";
             }
@@ -193,7 +193,7 @@ public class Store : MonoBehaviour {
         //next sell item
         if (sellItem4 > 0)
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem4Text.text = "x" + sellItem4.ToString() + " Продать за " + (sellItem4 * 10).ToString();
             }
@@ -203,7 +203,7 @@ public class Store : MonoBehaviour {
 
         else
         {
-            if (SetLanguage == "RUS")
+            if (language == "RUS")
             {
                 sellItem4Text.text = "Пока продавать нечего";
             }
@@ -841,7 +841,7 @@ public class Store : MonoBehaviour {
         PlayerPrefs.SetInt("moneyAll", moneyAll);
         // The button is disabled so the same sale cannot be triggered again from this screen.
         siButton1.GetComponent<Button>().interactable = false;
-        if (SetLanguage == "RUS")
+        if (language == "RUS")
         {
             sellItem1Text.text = "Пока продавать нечего";
         }
@@ -860,9 +860,9 @@ public class Store : MonoBehaviour {
         siButton2.GetComponent<Button>().interactable = false;
 
         // The language is read again here, so the label follows the current saved setting.
-        SetLanguage = PlayerPrefs.GetString("language");
+        language = PlayerPrefs.GetString("language");
 
-        if (SetLanguage == "RUS")
+        if (language == "RUS")
         {
             sellItem2Text.text = "Пока продавать нечего";
         }
@@ -879,8 +879,8 @@ public class Store : MonoBehaviour {
         PlayerPrefs.SetInt("sellItem3", 0);
         PlayerPrefs.SetInt("moneyAll", moneyAll);
         siButton3.GetComponent<Button>().interactable = false;
-        SetLanguage = PlayerPrefs.GetString("language");
-        if (SetLanguage == "RUS")
+        language = PlayerPrefs.GetString("language");
+        if (language == "RUS")
         {
             sellItem3Text.text = "Пока продавать нечего";
         }
@@ -897,8 +897,8 @@ public class Store : MonoBehaviour {
         PlayerPrefs.SetInt("sellItem4", 0);
         PlayerPrefs.SetInt("moneyAll", moneyAll);
         siButton4.GetComponent<Button>().interactable = false;
-        SetLanguage = PlayerPrefs.GetString("language");
-        if (SetLanguage == "RUS")
+        language = PlayerPrefs.GetString("language");
+        if (language == "RUS")
         {
             sellItem4Text.text = "Пока продавать нечего";
         }
