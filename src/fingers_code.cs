@@ -8,7 +8,7 @@ using System.Collections;
 /// </summary>
 public class fingers_code : MonoBehaviour
 {
-	private GameObject[] bombsLength;
+	private GameObject[] bombs;
 	public float ufo_timer;
 	public float ufo_timer_all;
 	public bool spawn_ufo;
@@ -69,8 +69,8 @@ public class fingers_code : MonoBehaviour
 	
 	public Transform[] sunduk;
 	public int[] horisPosition = new int[2]{2,-2};
-	private float isDroped;
-	private int isDropedSide;
+	private float chestRoll;
+	private int chestSide;
 	
 	public bool budilTrue;
 	
@@ -174,9 +174,9 @@ public class fingers_code : MonoBehaviour
 
 		LetsStart = false;
 
-		bombsLength = GameObject.FindGameObjectsWithTag ("Bomb");
-		for (int i = 0; i < bombsLength.Length; i++) {
-			Destroy (bombsLength [i]);
+		bombs = GameObject.FindGameObjectsWithTag ("Bomb");
+		for (int i = 0; i < bombs.Length; i++) {
+			Destroy (bombs [i]);
 		}
 		// Extra removal of the first "Bomb" object, after the loop has already queued every tagged
 		// one.
@@ -440,12 +440,12 @@ public class fingers_code : MonoBehaviour
 	{
 		// About a 15 percent chance of a chest, placed at x 2 or -2 and chosen from the first two
 		// sunduk prefabs.
-		isDroped = Random.Range (0.0f, 1.0f);
+		chestRoll = Random.Range (0.0f, 1.0f);
 
-		isDropedSide = Random.Range (0, 2);
+		chestSide = Random.Range (0, 2);
 
-		if (isDroped>.85) {
-			Instantiate (sunduk [Random.Range (0, 2)], new Vector2 (horisPosition [isDropedSide], 3), Quaternion.identity);
+		if (chestRoll>.85) {
+			Instantiate (sunduk [Random.Range (0, 2)], new Vector2 (horisPosition [chestSide], 3), Quaternion.identity);
 		}
 		// A zero wait still defers the rest to the next frame, after the new saucer was spawned.
 		yield return new WaitForSeconds (0);
@@ -492,9 +492,9 @@ public class fingers_code : MonoBehaviour
 		// one-second delay.
 		gamepreover = true;
 
-		bombsLength = GameObject.FindGameObjectsWithTag ("Bomb");
-		for (int i = 0; i < bombsLength.Length; i++) {
-			Destroy (bombsLength [i]);
+		bombs = GameObject.FindGameObjectsWithTag ("Bomb");
+		for (int i = 0; i < bombs.Length; i++) {
+			Destroy (bombs [i]);
 		}
 		yield return new WaitForSeconds (1f);
 		
