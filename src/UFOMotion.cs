@@ -3,7 +3,7 @@ using UnityEngine;
 public class UFOMotion : MonoBehaviour
 {
 	public float PlayerSpeed = 0.05f;
-	bool encrease;
+	bool descending;
 
 	// Use this for initialization
 	void Start ()
@@ -19,16 +19,16 @@ public class UFOMotion : MonoBehaviour
 	{	
 		
 		if (transform.position.y >= 2.35f) {
-			encrease = true;
+			descending = true;
 		}
 		
 		if (transform.position.y <= 2.25f) {
-			encrease = false;
+			descending = false;
 		}
 		
-		if (encrease) {
+		if (descending) {
 			transform.Translate(Vector2.up*PlayerSpeed*Time.deltaTime*-1);
-		} else if(!encrease) {
+		} else if(!descending) {
 			transform.Translate(Vector2.up*PlayerSpeed*Time.deltaTime*1);
 		}
 	}
