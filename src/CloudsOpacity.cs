@@ -67,7 +67,7 @@ public class CloudsOpacity : MonoBehaviour
                 clCount--;
                 // Saved at once, so the spent charge survives the app closing mid-effect.
                 PlayerPrefs.SetInt("clCount", clCount);
-                StartCoroutine(cloudsLogical());
+                StartCoroutine(cloudsFade());
                 
             
                 // The effect takes 0.4 s to fade out, holds for 4 s and takes 0.4 s to fade back,
@@ -93,7 +93,7 @@ public class CloudsOpacity : MonoBehaviour
     /// Alpha steps from 1 down to 0.5 in steps of 0.1 every 0.1 s, holds for 4 s, then steps back
     /// to fully opaque. WaitForSeconds uses scaled time, so a pause freezes the clouds mid-fade.
     /// </summary>
-    IEnumerator cloudsLogical()
+    IEnumerator cloudsFade()
     {
         cloud1.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.9f);
         cloud2.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.9f);
