@@ -59,6 +59,8 @@ public abstract class Play
 
     protected static bool Shown(string name) { return Obj(name).activeInHierarchy; }
 
+    protected static bool On(string button) { return Obj(button).GetComponent<Button>().interactable; }
+
     protected static T Script<T>() { return Engine.Objects.Select(o => o.GetComponent<T>()).First(c => c != null); }
 
     /// <summary>What the stand-ins print while action runs.</summary>

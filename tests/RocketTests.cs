@@ -1,11 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class RocketTests : Play
 {
-    static bool On(string button) { return Obj(button).GetComponent<Button>().interactable; }
-
     [Fact]
     public void RocketsLaunchOnlyWithStockWhenAllowedAndEachHitsInItsWay()
     {

@@ -48,9 +48,9 @@ public class ShopTests : Play
         Menu(150, ("rdCount", 6));
         Press("MainMenuScripts.loadShop");
         Press("Store.buyRockets");
-        Assert.False(Obj("Store.buyRocketDamage").GetComponent<Button>().interactable);
-        Assert.True(Obj("Store.buyRocketBonus").GetComponent<Button>().interactable);
-        Assert.False(Obj("Store.buyRocketTimer").GetComponent<Button>().interactable);
+        Assert.False(On("Store.buyRocketDamage"));
+        Assert.True(On("Store.buyRocketBonus"));
+        Assert.False(On("Store.buyRocketTimer"));
         Assert.True(Lit("rdCount6"));
     }
 
@@ -125,10 +125,10 @@ public class ShopTests : Play
         Menu(0, ("sellItem1", 8));
         Press("MainMenuScripts.loadShop");
         Press("Store.buyRockets");
-        Assert.False(Obj("Store.buyRocketDamage").GetComponent<Button>().interactable);
+        Assert.False(On("Store.buyRocketDamage"));
         Press("MainMenuScripts.back");
         Press("MainMenuScripts.shopOther");
-        Assert.False(Obj("Store.buyMoses").GetComponent<Button>().interactable);
+        Assert.False(On("Store.buyMoses"));
         Press("MainMenuScripts.back");
         Press("MainMenuScripts.shopSelling");
         Press("Store.sell1");
